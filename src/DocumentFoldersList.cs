@@ -49,8 +49,8 @@ namespace ValleNo.domain.user
             {
                 // Each copy keeps only the first two fields, the internal code and the shown name.
                 documentFoldersArray[i] = new String[2];
-                documentFoldersArray[i][0] = documentFolders.ElementAt(i)[0];
-                documentFoldersArray[i][1] = documentFolders.ElementAt(i)[1];
+                documentFoldersArray[i][FOLDER_INTERNAL] = documentFolders.ElementAt(i)[FOLDER_INTERNAL];
+                documentFoldersArray[i][FOLDER_SHOWNNAME] = documentFolders.ElementAt(i)[FOLDER_SHOWNNAME];
             }
             return documentFoldersArray; 
         }
@@ -104,7 +104,7 @@ namespace ValleNo.domain.user
             {
                 // The search is by internal code only, returns the first match, and gives -1 when
                 // nothing matches.
-                if (documentFolders[i][0].Equals(internalFolder))
+                if (documentFolders[i][FOLDER_INTERNAL].Equals(internalFolder))
                     return i;
             }
             return -1;
